@@ -12,7 +12,8 @@ namespace com.aldalin.brasalor.FSCCommons.Classes.HTMLBill.Renders
     {
         private readonly Dictionary<Type, IRowRenderer> renderers = new Dictionary<Type, IRowRenderer>
             {
-                { typeof(StringRow), new StringRowRenderer() }
+                { typeof(StringRow), new StringRowRenderer() },
+                { typeof(ImageRow), new ImageRowRenderer() }
             };
 
         /// <summary>
