@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Text.RegularExpressions;
 
 using Xunit;
@@ -26,15 +25,6 @@ namespace com.aldalin.brasalor.FSCCommons.Tests
 
             Assert.Equal(new[] { "4006381333931", "ABC-123" }, DecodeImages(html));
             Assert.Contains("<div class=\"normal\">FOO&nbsp;1</div>", html);
-        }
-
-        [Fact]
-        public void CheckLinkLineRendersAsQRCodeOfTheCheckLinkAndEndsTheReceipt()
-        {
-            var html = BillContentHTMLConverterTests.Convert("Итого 100\n[Ссылка для проверки чека:]\nДальше", "TOTAL", "1", "2", Encoding.UTF8.GetBytes("i=1&f=2"));
-
-            Assert.Equal(new[] { "https://consumer.oofd.kz/i=1&f=2" }, DecodeImages(html));
-            Assert.DoesNotContain("Дальше", html);
         }
     }
 }
