@@ -135,12 +135,10 @@ namespace com.aldalin.brasalor.FSCCommons.Classes.HTMLBill
         /// <returns>Признак неполной парности плейсхолдеров</returns>
         private static bool IsPlaceholderNotClosed(string rowText)
         {
-            string source = rowText;
-
             // Part count minus one is the number of occurrences: "a[b" splits into two parts,
             // which counts as one '['. Only counts are compared, not order, so "][" counts as
             // closed.
-            var startPlaceholderCount = source.Split(new[] { BillContentPlaceholderHelper.PlaceHolderTagBeginSymbol }).Length - 1;
+            var startPlaceholderCount = rowText.Split(new[] { BillContentPlaceholderHelper.PlaceHolderTagBeginSymbol }).Length - 1;
             var endPlaceholderCount = rowText.Split(new[] { BillContentPlaceholderHelper.PlaceHolderTagEndSymbol }).Length - 1;
 
             return startPlaceholderCount > endPlaceholderCount;
@@ -163,13 +161,13 @@ namespace com.aldalin.brasalor.FSCCommons.Classes.HTMLBill
                     : null).IfEmpty(BillMetadataType.NORMAL.Code);
         }
 
-        private static string[] Split(string sourse)
+        private static string[] Split(string source)
         {
             // CRLF is turned into LF first, so both line endings split the same way. Empty source
             // gives no rows, and a trailing newline gives a final empty row.
             return
-                sourse.IsNotEmpty()
-                    ? sourse.Replace("\r\n", "\n")
+                source.IsNotEmpty()
+                    ? source.Replace("\r\n", "\n")
                             .Split('\n', StringSplitOptions.None)
                     : new string[0];
         }
